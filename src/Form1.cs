@@ -31,6 +31,13 @@ namespace Importer_Test
         /// </summary>
         private void Fm_OnStartLoading(DateTime StartTime, int Rows)
         {
+            // Mono's grid keeps its scrolled-to column after the columns go and then fails to
+            // paint, so it is scrolled back to the first column before unbinding.
+            if (Grid.ColumnCount > 0)
+            {
+                Grid.CurrentCell = Grid[0, 0];
+            }
+
             Grid.DataSource = null;
 
             Text = "DataImporter Test Window";
