@@ -6,6 +6,7 @@ using System.Globalization;
 using System.IO;
 using System.Threading;
 using System.Windows.Forms;
+using ExcelDataReader;
 
 namespace CDTools
 {
@@ -219,12 +220,41 @@ namespace CDTools
         {
             var records = new List<object[]>();
 
-            foreach (var line in File.ReadAllLines(FileName))
+            if (Source == ImportType.Excel)
             {
-                records.Add(SplitLine(line));
+                using (var stream = File.OpenRead(FileName))
+                using (var reader = ExcelReaderFactory.CreateReader(stream))
+                {
+                    AddRecords(records, reader);
+                }
+            }
+            else
+            {
+                foreach (var line in File.ReadAllLines(FileName))
+                {
+                    records.Add(SplitLine(line));
+                }
             }
 
             return records;
+        }
+
+        /// <summary>
+        /// Adds the rows of the reader's current result, the first sheet of a workbook, as records.
+        /// </summary>
+        private static void AddRecords(List<object[]> records, IDataReader reader)
+        {
+            while (reader.Read())
+            {
+                var values = new object[reader.FieldCount];
+
+                for (int i = 0; i < values.Length; i++)
+                {
+                    values[i] = reader.GetValue(i);
+                }
+
+                records.Add(values);
+            }
         }
 
         /// <summary>

@@ -124,6 +124,17 @@ namespace Importer_Test.Tests
             Assert.Equal(new object[] { "7501234567891", "B2", "ITEM-0002", 234567, "BL", DBNull.Value, DBNull.Value }, table.Rows[1].ItemArray);
         }
 
+        [Fact]
+        public async Task XlsFileLoadsFirstSheetWithNumberAndBoolCells()
+        {
+            var importer = CommaImporter("");
+
+            importer.FileName = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Empaque_20000.xls");
+            importer.Source = ImportType.Excel;
+
+            AssertEmpaqueRows(await Load(importer), "X001");
+        }
+
         [Theory]
         [InlineData(",T1,A1,5,C1,,,,", "Folio")]
         [InlineData("F1,T1,A1,abc,C1,,,,", "Cantidad")]
