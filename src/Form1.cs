@@ -32,8 +32,8 @@ namespace Importer_Test
         private void Fm_OnStartLoading(DateTime StartTime, int Rows)
         {
             // Mono's grid keeps its scrolled-to column after the columns go and then fails to
-            // paint, so it is scrolled back to the first column before unbinding.
-            if (Grid.ColumnCount > 0)
+            // paint, so it is scrolled back to the first column of its first row before unbinding.
+            if (Grid.Rows.Count > 0 && !Grid.Rows[0].IsNewRow)
             {
                 Grid.CurrentCell = Grid[0, 0];
             }

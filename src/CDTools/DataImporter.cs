@@ -7,6 +7,7 @@ using System.IO;
 using System.Threading;
 using System.Windows.Forms;
 using ExcelDataReader;
+using MySqlConnector;
 
 namespace CDTools
 {
@@ -45,7 +46,16 @@ namespace CDTools
         /// </summary>
         public char SeparatorChar { get; set; }
 
+        /// <summary>
+        /// The SQL for the Database source; when empty, every field of DataStructure is selected
+        /// from the table of that name.
+        /// </summary>
         public string Query { get; set; }
+
+        /// <summary>
+        /// The MariaDB connection string that SetLoadConnection asks for.
+        /// </summary>
+        public string ConnectionString { get; set; }
 
         public DataTable LoadedData { get; private set; }
 
@@ -106,7 +116,16 @@ namespace CDTools
         /// </summary>
         public bool SetLoadConnection()
         {
-            return false;
+            using (var dialog = new ConnectionDialog(ConnectionString))
+            {
+                if (dialog.ShowDialog() != DialogResult.OK)
+                {
+                    return false;
+                }
+
+                ConnectionString = dialog.ConnectionText.Text;
+                return true;
+            }
         }
 
         /// <summary>
@@ -228,6 +247,23 @@ namespace CDTools
                     AddRecords(records, reader);
                 }
             }
+            else if (Source == ImportType.Database)
+            {
+                var sql = string.IsNullOrEmpty(Query)
+                    ? "SELECT " + string.Join(", ", DataStructure.Fields.ConvertAll(field => field.Name)) + " FROM " + DataStructure.Name
+                    : Query;
+
+                using (var connection = new MySqlConnection(ConnectionString))
+                using (var command = new MySqlCommand(sql, connection))
+                {
+                    connection.Open();
+
+                    using (var reader = command.ExecuteReader())
+                    {
+                        AddRecords(records, reader);
+                    }
+                }
+            }
             else
             {
                 foreach (var line in File.ReadAllLines(FileName))
@@ -240,7 +276,8 @@ namespace CDTools
         }
 
         /// <summary>
-        /// Adds the rows of the reader's current result, the first sheet of a workbook, as records.
+        /// Adds the rows of the reader's current result, the first sheet of a workbook or the rows
+        /// of a query, as records.
         /// </summary>
         private static void AddRecords(List<object[]> records, IDataReader reader)
         {

@@ -6,6 +6,7 @@ using System.IO;
 using System.Threading;
 using System.Threading.Tasks;
 using CDTools;
+using MySqlConnector;
 using Xunit;
 
 namespace Importer_Test.Tests
@@ -15,6 +16,12 @@ namespace Importer_Test.Tests
         private const string Header = "Folio,Tienda,Articulo,Cantidad,Caja,Tipo,Bastidor,Cerrada,Embarcada\n";
 
         private const string Rows = "F1,T1,A1,5,C1,X,B1,1,True\nF2,T2,A2,7,C2,,,,\nF3,T3,A3,9,C3,Y,B3,0,False\n";
+
+        /// <summary>
+        /// The MariaDB that .ci/run prepares, or the one that IMPORTER_TEST_DB names.
+        /// </summary>
+        private static readonly string ConnectionString = Environment.GetEnvironmentVariable("IMPORTER_TEST_DB")
+            ?? "Server=localhost;User ID=importer;Password=importer;Database=importer_test";
 
         /// <summary>
         /// An importer set up as Form1's comma handler sets it, reading the given text.
@@ -133,6 +140,57 @@ namespace Importer_Test.Tests
             importer.Source = ImportType.Excel;
 
             AssertEmpaqueRows(await Load(importer), "X001");
+        }
+
+        [Fact]
+        public async Task DatabaseLoadsTheTableOfTheLastFileLayout()
+        {
+            using (var connection = new MySqlConnection(ConnectionString))
+            {
+                connection.Open();
+                new MySqlCommand("DROP TABLE IF EXISTS Empaque_20000; CREATE TABLE Empaque_20000 (Folio VARCHAR(20), " +
+                    "Tienda VARCHAR(20), Articulo VARCHAR(20), Cantidad INT, Caja VARCHAR(20), Tipo VARCHAR(20), " +
+                    "Bastidor VARCHAR(20), Cerrada INT, Embarcada BOOLEAN)", connection).ExecuteNonQuery();
+
+                foreach (var line in Rows.Replace("F1,", "D1,").Replace("True", "1").Replace("False", "0").Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries))
+                {
+                    var values = line.Split(',');
+                    var insert = new MySqlCommand("INSERT INTO Empaque_20000 VALUES (@0, @1, @2, @3, @4, @5, @6, @7, @8)", connection);
+
+                    for (int i = 0; i < values.Length; i++)
+                    {
+                        insert.Parameters.AddWithValue("@" + i, values[i] == "" ? (object)DBNull.Value : values[i]);
+                    }
+
+                    insert.ExecuteNonQuery();
+                }
+            }
+
+            var importer = CommaImporter(Header + Rows);
+
+            await Load(importer);
+            importer.Source = ImportType.Database;
+            importer.ConnectionString = ConnectionString;
+            importer.Query = "";
+
+            AssertEmpaqueRows(await Load(importer), "D1");
+        }
+
+        [Fact]
+        public void SourceThatCannotBeReadStopsTheLoad()
+        {
+            var importer = CommaImporter("");
+            var context = new SynchronizationContext();
+
+            importer.FileName = Path.Combine(Path.GetTempPath(), "missing.csv");
+            Assert.Throws<FileNotFoundException>(() => importer.LoadData(DateTime.Now, context, null));
+
+            importer.Source = ImportType.Database;
+            importer.ConnectionString = ConnectionString.Replace("Password=", "Password=wrong");
+            Assert.Throws<MySqlException>(() => importer.LoadData(DateTime.Now, context, null));
+
+            importer.DataStructure = null;
+            Assert.Throws<InvalidOperationException>(() => importer.LoadData(DateTime.Now, context, null));
         }
 
         [Theory]
