@@ -205,7 +205,7 @@ namespace CDTools
         /// <summary>
         /// Trims a raw value and converts it to the field's type; an empty value becomes DBNull.
         /// </summary>
-        internal static object ToFieldValue(object raw, Field field)
+        private static object ToFieldValue(object raw, Field field)
         {
             if (raw is string)
             {
