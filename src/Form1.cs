@@ -82,6 +82,8 @@ namespace Importer_Test
                 // The argument follows the progress-window checkbox, which starts checked.
                 Fm.AsyncDataLoading(CheckVisual.Checked);
             }
+
+            D.Dispose();
         }
 
         private void TabButton_Click(object sender, EventArgs e)
@@ -113,6 +115,8 @@ namespace Importer_Test
 
                 Fm.AsyncDataLoading(CheckVisual.Checked);
             }
+
+            D.Dispose();
         }
 
         private Button FixedLengthButton;
@@ -146,6 +150,8 @@ namespace Importer_Test
 
                 Fm.AsyncDataLoading(CheckVisual.Checked);
             }
+
+            D.Dispose();
         }
 
         private void XLSButton_Click(object sender, EventArgs e)
@@ -176,6 +182,8 @@ namespace Importer_Test
 
                 Fm.AsyncDataLoading(CheckVisual.Checked);
             }
+
+            D.Dispose();
         }
 
         private void DBButton_Click(object sender, EventArgs e)
@@ -186,6 +194,7 @@ namespace Importer_Test
             if (Fm.SetLoadConnection())
             {
                 Fm.Query = "";
+                Fm.PercentAdvance = CheckPerc.Checked;
 
                 Fm.AsyncDataLoading(CheckVisual.Checked);
             }
