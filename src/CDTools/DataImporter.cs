@@ -184,18 +184,16 @@ namespace CDTools
                 // Once per whole percent, so the last time with CurRow == TtRow.
                 if ((PercentAdvance || window != null) && i * 100L / total != (i - 1) * 100L / total)
                 {
-                    int current = i;
-
                     context.Send(delegate
                     {
                         if (window != null)
                         {
-                            window.Bar.Value = (int)(current * 100L / total);
+                            window.Bar.Value = (int)(i * 100L / total);
                         }
 
                         if (PercentAdvance)
                         {
-                            PercentChange?.Invoke(current, total);
+                            PercentChange?.Invoke(i, total);
                         }
                     }, null);
                 }
